@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using Sirius.Protocol;
 using Thrift.Protocol;
 namespace Sirius.Protocol.Example
 {

@@ -1,5 +1,4 @@
 using System.IO;
-using Sirius.Protocol;
 using Thrift.Protocol;
 using Xunit;
 namespace Sirius.Protocol.Tests
