@@ -167,7 +167,6 @@ namespace Sirius.Protocol
 			if (Uid != null)
 			{
 				TField field = new TField("Uid", TType.String, 1);
-				field.ID = 1;
 				{
 					oprot.WriteFieldBegin(field);
 					oprot.WriteString(Uid);
@@ -176,7 +175,6 @@ namespace Sirius.Protocol
 			}
 			{
 				TField field = new TField("Rank", TType.I32, 2);
-				field.ID = 2;
 				{
 					oprot.WriteFieldBegin(field);
 					oprot.WriteI32(Rank);
@@ -186,7 +184,6 @@ namespace Sirius.Protocol
 			if (DispName != null)
 			{
 				TField field = new TField("DispName", TType.String, 3);
-				field.ID = 3;
 				{
 					oprot.WriteFieldBegin(field);
 					oprot.WriteString(DispName);
@@ -196,7 +193,6 @@ namespace Sirius.Protocol
 			if (IconName != null)
 			{
 				TField field = new TField("IconName", TType.String, 4);
-				field.ID = 4;
 				{
 					oprot.WriteFieldBegin(field);
 					oprot.WriteString(IconName);
@@ -205,7 +201,6 @@ namespace Sirius.Protocol
 			}
 			{
 				TField field = new TField("Score", TType.I32, 5);
-				field.ID = 5;
 				{
 					oprot.WriteFieldBegin(field);
 					oprot.WriteI32(Score);
@@ -328,7 +323,6 @@ namespace Sirius.Protocol
 			oprot.WriteStructBegin(struc);
 			{
 				TField field = new TField("Id", TType.I32, 1);
-				field.ID = 1;
 				{
 					oprot.WriteFieldBegin(field);
 					oprot.WriteI32(Id);
@@ -337,7 +331,6 @@ namespace Sirius.Protocol
 			}
 			{
 				TField field = new TField("Count", TType.I32, 2);
-				field.ID = 2;
 				{
 					oprot.WriteFieldBegin(field);
 					oprot.WriteI32(Count);
@@ -346,7 +339,6 @@ namespace Sirius.Protocol
 			}
 			{
 				TField field = new TField("UserPos", TType.I32, 3);
-				field.ID = 3;
 				{
 					oprot.WriteFieldBegin(field);
 					oprot.WriteI32(UserPos);
@@ -441,7 +433,6 @@ namespace Sirius.Protocol
 			oprot.WriteStructBegin(struc);
 			{
 				TField field = new TField("ID", TType.I32, 1);
-				field.ID = 1;
 				{
 					oprot.WriteFieldBegin(field);
 					oprot.WriteI32(ID);
@@ -450,7 +441,6 @@ namespace Sirius.Protocol
 			}
 			{
 				TField field = new TField("Level", TType.I32, 2);
-				field.ID = 2;
 				{
 					oprot.WriteFieldBegin(field);
 					oprot.WriteI32(Level);

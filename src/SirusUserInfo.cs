@@ -262,7 +262,6 @@ namespace Sirius.Protocol
 			oprot.WriteStructBegin(struc);
 			{
 				TField field = new TField("uid", TType.I32, 1);
-				field.ID = 1;
 				{
 					oprot.WriteFieldBegin(field);
 					oprot.WriteI32(uid);
@@ -274,7 +273,6 @@ namespace Sirius.Protocol
 			if (name != null)
 			{
 				TField field = new TField("name", TType.String, 2);
-				field.ID = 2;
 				{
 					oprot.WriteFieldBegin(field);
 					oprot.WriteString(name);
@@ -283,7 +281,6 @@ namespace Sirius.Protocol
 			}
 			{
 				TField field = new TField("Level", TType.I32, 3);
-				field.ID = 3;
 				{
 					oprot.WriteFieldBegin(field);
 					oprot.WriteI32(Level);
@@ -292,7 +289,6 @@ namespace Sirius.Protocol
 			}
 			{
 				TField field = new TField("Exp", TType.I32, 4);
-				field.ID = 4;
 				{
 					oprot.WriteFieldBegin(field);
 					oprot.WriteI32(Exp);
@@ -301,7 +297,6 @@ namespace Sirius.Protocol
 			}
 			{
 				TField field = new TField("CrystalBall", TType.I32, 5);
-				field.ID = 5;
 				{
 					oprot.WriteFieldBegin(field);
 					oprot.WriteI32(CrystalBall);
@@ -310,7 +305,6 @@ namespace Sirius.Protocol
 			}
 			{
 				TField field = new TField("Gold", TType.I32, 6);
-				field.ID = 6;
 				{
 					oprot.WriteFieldBegin(field);
 					oprot.WriteI32(Gold);
@@ -319,7 +313,6 @@ namespace Sirius.Protocol
 			}
 			{
 				TField field = new TField("Diamond", TType.I32, 7);
-				field.ID = 7;
 				{
 					oprot.WriteFieldBegin(field);
 					oprot.WriteI32(Diamond);
@@ -328,7 +321,6 @@ namespace Sirius.Protocol
 			}
 			{
 				TField field = new TField("CommonFragment", TType.I32, 8);
-				field.ID = 8;
 				{
 					oprot.WriteFieldBegin(field);
 					oprot.WriteI32(CommonFragment);
@@ -339,7 +331,6 @@ namespace Sirius.Protocol
 				// Written with id 13 to match Read; the field order in the output does not have to
 				// follow id order.
 				TField field = new TField("AccountId", TType.I32, 13);
-				field.ID = 13;
 				{
 					oprot.WriteFieldBegin(field);
 					oprot.WriteI32(AccountId);

@@ -57,9 +57,9 @@ namespace Thrift.Protocol
 			ID = id;
 		}
 
-		public TType Type { get; set; }
+		public TType Type { get; }
 
-		public short ID { get; set; }
+		public short ID { get; }
 	}
 
 	public class TMap
