@@ -113,15 +113,11 @@ namespace Sirius.Protocol
 							if (ParamDic == null)
 								ParamDic = new Dictionary<string, string>();
 
-							TMap _map0 = iprot.ReadMapBegin();
-							for (int _i1 = 0; _i1 < _map0.Count; _i1++)
+							TMap map = iprot.ReadMapBegin();
+							for (int i = 0; i < map.Count; i++)
 							{
-								string _key2;		// dict
-								string _val3;		// dict
-								_key2 = iprot.ReadString();
-								ParamDic.TryGetValue(_key2, out _val3);
-								_val3 = iprot.ReadString();
-								ParamDic[_key2] = _val3;
+								string key = iprot.ReadString();
+								ParamDic[key] = iprot.ReadString();
 							}
 							iprot.ReadMapEnd();
 						}
@@ -152,11 +148,10 @@ namespace Sirius.Protocol
 				{
 					oprot.WriteFieldBegin(field);
 					oprot.WriteMapBegin(new TMap(TType.String, TType.String, ParamDic.Count));
-					foreach (string  _iter5 in ParamDic.Keys)
+					foreach (string key in ParamDic.Keys)
 					{
-						oprot.WriteString(_iter5);
-						string  _iter6 = ParamDic[_iter5];
-						oprot.WriteString(_iter6);
+						oprot.WriteString(key);
+						oprot.WriteString(ParamDic[key]);
 					}
 					oprot.WriteMapEnd();
 				}
