@@ -91,7 +91,7 @@ namespace Sirius.Protocol
         {
             string val;
             if (ParamDic.TryGetValue(name, out val))
-                return val =="1" ? true : false;
+                return val == "1";
             return defaultvalue;
         }
 
