@@ -25,15 +25,15 @@ namespace Thrift.Protocol
 		public abstract void Write(TProtocol oprot);
 	}
 
+	/// <summary>
+	/// Nothing here reads the id back by reflection, so it is not kept.
+	/// </summary>
 	[AttributeUsage(AttributeTargets.Property)]
 	public class TDataMemberAttribute : Attribute
 	{
 		public TDataMemberAttribute(int id)
 		{
-			Id = id;
 		}
-
-		public int Id { get; }
 	}
 
 	/// <summary>
